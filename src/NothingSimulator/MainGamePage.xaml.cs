@@ -90,11 +90,14 @@ namespace NothingSimulator
 
         void GameSuccess()
         {
-            if(!IsGameOver)
+            if(!IsGameOver && !IsGameSuccessed)
             {
                 GameSuccessField.Visibility = Visibility.Visible;
                 PlayField.Visibility = Visibility.Hidden;
                 IsGameSuccessed = true;
+                MySettings.user_wins++;
+                MySettings.user_elo += 200;
+                MySettings.Save();
             }
         }
 
