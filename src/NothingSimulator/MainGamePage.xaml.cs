@@ -37,6 +37,7 @@ namespace NothingSimulator
             HL = grref.Background;
 
             IsGameOver = false;
+            PlayField.Focus();
             
         }
 
