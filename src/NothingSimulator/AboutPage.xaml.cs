@@ -25,7 +25,7 @@ namespace NothingSimulator
         private void ExitButton_MouseEnter(object sender, MouseEventArgs e)
         {
             OKButton.Background = HL;
-            OKButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0)); ;
+            OKButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0));
         }
         private void ExitButton_MouseLeave(object sender, MouseEventArgs e)
         {

@@ -44,9 +44,9 @@ namespace NothingSimulator
         private void ExitButton_MouseEnter(object sender, MouseEventArgs e)
         {
             OKButton.Background = HL;
-            OKButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0)); ;
+            OKButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0));
             OKButtonS.Background = HL;
-            OKButtonS_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0)); ;
+            OKButtonS_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0));
         }
         private void ExitButton_MouseLeave(object sender, MouseEventArgs e)
         {

@@ -27,7 +27,7 @@ namespace NothingSimulator
         private void FindGameButton_MouseEnter(object sender, MouseEventArgs e)
         {
             FindGameButton.Background = HL;
-            FindGameButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0)); ;
+            FindGameButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0));
         }
 
 
@@ -45,7 +45,7 @@ namespace NothingSimulator
         private void AboutButton_MouseEnter(object sender, MouseEventArgs e)
         {
             AboutButton.Background = HL;
-            AboutButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0)); ;
+            AboutButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0));
         }
 
 
@@ -63,7 +63,7 @@ namespace NothingSimulator
         private void ExitButton_MouseEnter(object sender, MouseEventArgs e)
         {
             ExitButton.Background = HL;
-            ExitButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0)); ;
+            ExitButton_Text.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromRgb(0, 0, 0));
         }
         private void ExitButton_MouseLeave(object sender, MouseEventArgs e)
         {
